@@ -7,6 +7,7 @@ using BiampTesiraLib3.Components;
 using BiampTesiraLib3.Events;
 using BiampTesiraLib3.Model;
 using BiampTesiraLib3.CCI_Support;
+using Events = BiampTesiraLib3.Events;
 
 
 namespace UserModule_BIAMP_TESIRA_DIALER_CONTROL_V3_2
