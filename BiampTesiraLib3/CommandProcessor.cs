@@ -60,7 +60,7 @@ namespace BiampTesiraLib3.CCI_Support
                 {
                     try
                     {
-                        using (TcpClient client = new TcpClient())
+                        using (TcpClient client = new TcpClient { NoDelay = true })
                         {
                             client.Connect(address, port);
                             Read(client.GetStream());

@@ -41,11 +41,12 @@ namespace Dsp
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
-            catch (SocketException) { }
+            catch (Exception e) when (e is SocketException || e is InvalidOperationException) { }
         }
 
         void Serve(TcpClient client)
         {
+            client.NoDelay = true;
             NetworkStream stream = client.GetStream();
             Action<string> send = text =>
             {
