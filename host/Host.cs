@@ -92,7 +92,7 @@ namespace Host
         /// </summary>
         public void Apply(string line)
         {
-            string[] words = line.Trim().Split(new[] { ' ' }, 3);
+            string[] words = line.TrimStart().TrimEnd('\r', '\n').Split(new[] { ' ' }, 3);
             if (words.Length < 2 || !modules.TryGetValue(words[0], out SplusObject module))
                 throw new ArgumentException("expected: <name> <SIGNAL> [value], with a name from the program file");
             object signal = Signal(module, words[1]);

@@ -3,6 +3,7 @@
 // "<name> <SIGNAL> [value]" from standard input and prints every output change, until its input ends.
 using System;
 using System.IO;
+using System.Threading;
 
 namespace Host
 {
@@ -25,6 +26,8 @@ namespace Host
                     Console.WriteLine("? " + e.Message);
                 }
             }
+            // Lets the answers to the last lines arrive before the host ends.
+            Thread.Sleep(1000);
         }
     }
 }
