@@ -34,6 +34,7 @@ namespace BiampTesiraLib3.CCI_Support
         readonly Queue<Command> polls = new Queue<Command>();
         Command inFlight;
         Stream stream;
+        bool connected;
 
         public CommandProcessor(ushort id, string address, int port)
         {
@@ -42,8 +43,6 @@ namespace BiampTesiraLib3.CCI_Support
             lock (processors)
                 processors[id] = this;
         }
-
-        public bool IsConnected { get; private set; }
 
         public static CommandProcessor Find(ushort id)
         {
@@ -101,15 +100,17 @@ namespace BiampTesiraLib3.CCI_Support
 
         void Received(string line, Stream network)
         {
-            if (!IsConnected)
+            if (!connected)
             {
                 // The first line is the device's welcome: from here on it takes commands.
+                Component[] registered;
                 lock (sync)
                 {
                     stream = network;
-                    IsConnected = true;
+                    connected = true;
+                    registered = components.ToArray();
                 }
-                foreach (Component component in Registered())
+                foreach (Component component in registered)
                     component.Connected();
             }
             else if (line.StartsWith("+OK") || line.StartsWith("-ERR"))
@@ -131,7 +132,10 @@ namespace BiampTesiraLib3.CCI_Support
                 lock (sync)
                     subscribers.TryGetValue(token, out subscriber);
                 // A publish that no component subscribed to was asked for through a passthru.
-                foreach (Component component in subscriber != null ? new[] { subscriber } : Registered().Where(c => c is PassThruComponent))
+                Component[] passthrus;
+                lock (sync)
+                    passthrus = components.Where(c => c is PassThruComponent).ToArray();
+                foreach (Component component in subscriber != null ? new[] { subscriber } : passthrus)
                     component.Publish(token, line);
             }
             // Anything else (the device's echo of a command) is passed over.
@@ -139,32 +143,31 @@ namespace BiampTesiraLib3.CCI_Support
 
         void Disconnected()
         {
+            Component[] registered;
             lock (sync)
             {
-                bool was = IsConnected;
-                IsConnected = false;
+                if (!connected)
+                    return;
+                connected = false;
                 stream = null;
                 inFlight = null;
                 commands.Clear();
                 polls.Clear();
-                if (!was)
-                    return;
+                registered = components.ToArray();
             }
-            foreach (Component component in Registered())
+            foreach (Component component in registered)
                 component.Disconnected();
-        }
-
-        Component[] Registered()
-        {
-            lock (sync)
-                return components.ToArray();
         }
 
         internal void Register(Component component)
         {
+            bool now;
             lock (sync)
+            {
                 components.Add(component);
-            if (IsConnected)
+                now = connected;
+            }
+            if (now)
                 component.Connected();
         }
 
@@ -189,7 +192,7 @@ namespace BiampTesiraLib3.CCI_Support
         {
             lock (sync)
             {
-                if (!IsConnected)
+                if (!connected)
                     return false;
                 (poll ? polls : commands).Enqueue(new Command { Sender = sender, Text = text });
             }

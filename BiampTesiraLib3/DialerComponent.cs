@@ -1,3 +1,4 @@
+using System;
 using BiampTesiraLib3.Events;
 using BiampTesiraLib3.Model;
 
@@ -118,25 +119,22 @@ namespace BiampTesiraLib3.Components
         /// <summary>Adds a digit, star, pound or comma to the keypad text; while off hook it also goes to the line as a tone.</summary>
         public void DialDigit(string digit)
         {
-            SetKeypadText(keypadText + digit);
+            EditKeypadText(text => text + digit);
             if (status.OffHook)
                 Send(statusTag + " dtmf " + digit);
         }
 
-        public void BackspaceKeypadText()
-        {
-            if (keypadText.Length > 0)
-                SetKeypadText(keypadText.Substring(0, keypadText.Length - 1));
-        }
+        public void BackspaceKeypadText() { EditKeypadText(text => text.Length > 0 ? text.Substring(0, text.Length - 1) : text); }
 
-        public void ClearKeypadText() { SetKeypadText(""); }
+        public void ClearKeypadText() { EditKeypadText(text => ""); }
 
         public void DialKeypadText() { DialNumber(keypadText); }
 
-        void SetKeypadText(string text)
+        void EditKeypadText(Func<string, string> edit)
         {
+            string text;
             lock (sync)
-                keypadText = text;
+                text = keypadText = edit(keypadText);
             OnKeypadTextChange?.Invoke(this, new StringEventArgs(text));
         }
 
