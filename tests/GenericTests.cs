@@ -24,7 +24,9 @@ namespace Tests
                 int sent = rig.Sent().Length;
                 rig.Apply("mute ANALOG_SET");
                 rig.Apply("mute SERIAL_SET");
-                Assert.Equal(sent, rig.Sent().Length);
+                rig.Apply("mute DIGITAL_OFF");
+                rig.Received("Level1 set mute 1 false");
+                Assert.Equal(sent + 1, rig.Sent().Length);
             }
         }
 
@@ -41,7 +43,10 @@ namespace Tests
                 rig.Expect("level CURRENT_ANALOG_VALUE", "65526");
                 rig.Apply("level ANALOG_SET 0");
                 rig.Apply("level ANALOG_VALUE 5");
-                Assert.Equal(new[] { "Level1 set level 1 -30", "Level1 set level 1 -10" }, rig.Sent().Where(s => s.Contains(" set ")));
+                rig.Apply("level ANALOG_VALUE 6");
+                rig.Apply("level ANALOG_SET");
+                rig.Expect("level CURRENT_ANALOG_VALUE", "6");
+                Assert.Equal(new[] { "Level1 set level 1 -30", "Level1 set level 1 -10", "Level1 set level 1 6" }, rig.Sent().Where(s => s.Contains(" set ")));
             }
         }
 
@@ -70,11 +75,10 @@ namespace Tests
                 rig.Expect("level CURRENT_ANALOG_VALUE", "65516");
                 rig.Dsp("Level1 set level 1 -7.6");
                 rig.Expect("level CURRENT_ANALOG_VALUE", "65528");
+                rig.Apply("level POLL");
                 rig.Apply("polled POLL");
                 rig.Expect("polled CURRENT_ANALOG_VALUE", "65528");
-                int sent = rig.Sent().Length;
-                rig.Apply("level POLL");
-                Assert.Equal(sent, rig.Sent().Length);
+                Assert.Equal(2, rig.Sent().Count(s => s == "Level1 get level 1"));
             }
         }
 
@@ -86,14 +90,14 @@ namespace Tests
                 rig.Expect("wrong IS_QUARANTINED", "1");
                 rig.Printed("wrong trace -ERR address not found: Level9");
                 rig.Apply("wrong DIGITAL_ON");
-                Assert.DoesNotContain("Level9 set mute true", rig.Sent());
 
                 rig.Apply("mute ENABLE 1");
                 rig.Expect("mute IS_INITIALIZED", "1");
                 rig.Expect("mute DIGITAL_IS_OFF", "1");
                 rig.Apply("mute ENABLE 0");
                 rig.Expect("mute IS_INITIALIZED", "0");
-                rig.Printed("mute trace Level1 unsubscribe mute 1 " + rig.Sent().First(s => s.StartsWith("Level1 subscribe mute 1 ")).Split(' ')[4]);
+                rig.Received("Level1 unsubscribe mute 1 " + rig.Sent().First(s => s.StartsWith("Level1 subscribe mute 1 ")).Split(' ')[4]);
+                Assert.DoesNotContain("Level9 set mute true", rig.Sent());
             }
         }
     }

@@ -19,7 +19,7 @@ namespace Tests
         readonly Host.Host host;
         readonly List<string> lines = new List<string>();
         readonly List<string> sent = new List<string>();
-        int mark;
+        int mark, sentMark;
         Server server;
 
         public Rig(params string[] modules) : this(0, modules) { }
@@ -58,11 +58,14 @@ namespace Tests
             }
         }
 
-        /// <summary>Outputs that Expect looks at are those printed from here on.</summary>
+        /// <summary>Outputs and received lines that Expect and Received look at are those from here on.</summary>
         void Mark()
         {
             lock (lines)
+            {
                 mark = lines.Count;
+                sentMark = sent.Count;
+            }
         }
 
         public void Apply(string line)
@@ -92,8 +95,8 @@ namespace Tests
         /// <summary>Waits until the host has printed the line.</summary>
         public void Printed(string line) { Wait(() => lines.Contains(line), line); }
 
-        /// <summary>Waits until the DSP stand-in has received the line.</summary>
-        public void Received(string line) { Wait(() => sent.Contains(line), "received: " + line); }
+        /// <summary>Waits until the DSP stand-in has received the line since the last Apply or Dsp call.</summary>
+        public void Received(string line) { Wait(() => sent.Skip(sentMark).Contains(line), "received: " + line); }
 
         /// <summary>The lines that the DSP stand-in has received so far.</summary>
         public string[] Sent()
