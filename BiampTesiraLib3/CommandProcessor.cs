@@ -128,14 +128,12 @@ namespace BiampTesiraLib3.CCI_Support
             {
                 int start = line.IndexOf("\"publishToken\":\"", StringComparison.Ordinal) + 16;
                 string token = start < 16 ? "" : line.Substring(start, Math.Max(0, line.IndexOf('"', start) - start));
-                Component subscriber;
+                Component[] receivers;
                 lock (sync)
-                    subscribers.TryGetValue(token, out subscriber);
-                // A publish that no component subscribed to was asked for through a passthru.
-                Component[] passthrus;
-                lock (sync)
-                    passthrus = components.Where(c => c is PassThruComponent).ToArray();
-                foreach (Component component in subscriber != null ? new[] { subscriber } : passthrus)
+                    receivers = subscribers.TryGetValue(token, out Component subscriber) ? new[] { subscriber }
+                        // A publish that no component subscribed to was asked for through a passthru.
+                        : components.Where(c => c is PassThruComponent).ToArray();
+                foreach (Component component in receivers)
                     component.Publish(token, line);
             }
             // Anything else (the device's echo of a command) is passed over.
