@@ -88,7 +88,7 @@ namespace Host
 
         /// <summary>
         /// A typed line: "&lt;name&gt; &lt;SIGNAL&gt; [value]". A digital input named without a value is
-        /// pulsed. Returns once the handlers it started have finished, or wait for more input.
+        /// pulsed. Returns once the handlers it started have finished or are waiting in Gather for more text.
         /// </summary>
         public void Apply(string line)
         {

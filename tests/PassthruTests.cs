@@ -95,6 +95,7 @@ namespace Tests
             using (Rig rig = new Rig(port, "pt passthru"))
             {
                 Thread.Sleep(500);
+                Assert.False(rig.HasPrinted("pt IS_INITIALIZED 1"));
                 rig.Listen(port);
                 rig.Expect("pt IS_INITIALIZED", "1");
             }

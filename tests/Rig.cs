@@ -95,6 +95,13 @@ namespace Tests
         /// <summary>Waits until the host has printed the line.</summary>
         public void Printed(string line) { Wait(() => lines.Contains(line), line); }
 
+        /// <summary>Whether the host has printed the line so far, without waiting.</summary>
+        public bool HasPrinted(string line)
+        {
+            lock (lines)
+                return lines.Contains(line);
+        }
+
         /// <summary>Waits until the DSP stand-in has received the line since the last Apply or Dsp call.</summary>
         public void Received(string line) { Wait(() => sent.Skip(sentMark).Contains(line), "received: " + line); }
 
