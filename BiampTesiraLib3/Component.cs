@@ -63,7 +63,9 @@ namespace BiampTesiraLib3.Components
                 return;
             if (line.StartsWith("-ERR"))
             {
-                SetQuarantined(1);
+                // Only an address or attribute that the device lacks quarantines; a refused action does not.
+                if (line.Contains("not found"))
+                    SetQuarantined(1);
                 return;
             }
             SetInitialized(1);

@@ -67,6 +67,9 @@ namespace Tests
         {
             using (Rig rig = Started())
             {
+                // Nothing dialed yet: the DSP refuses the redial, and the line stays in service.
+                rig.Apply("dialer REDIAL");
+                rig.Received("DialerStatus1 redial");
                 rig.Dsp("DialerStatus1 set callState \"RINGING\"");
                 rig.Expect("dialer HAS_INCOMING_CALL", "1");
                 rig.Apply("dialer ANSWER");
@@ -81,6 +84,7 @@ namespace Tests
                 rig.Apply("dialer REDIAL");
                 rig.Expect("dialer IS_DIALING", "1");
                 rig.Received("DialerStatus1 redial");
+                Assert.False(rig.HasPrinted("dialer IS_QUARANTINED 1"));
             }
         }
 
