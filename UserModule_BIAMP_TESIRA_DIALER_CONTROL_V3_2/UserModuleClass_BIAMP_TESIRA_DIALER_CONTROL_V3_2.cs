@@ -253,7 +253,7 @@ namespace UserModule_BIAMP_TESIRA_DIALER_CONTROL_V3_2
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 530;
-                 				COMPONENT . SelectSpeedDialEntry ( (ushort)( 10 ) ) ; 
+                 				COMPONENT . SelectSpeedDialEntry ( 10 ) ; 
                 
             }
             catch(Exception e) { ObjectCatchHandler(e); }
@@ -268,7 +268,7 @@ namespace UserModule_BIAMP_TESIRA_DIALER_CONTROL_V3_2
         {
             SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
             __context__.SourceCodeLine = 535;
-             				COMPONENT . SelectSpeedDialEntry ( (ushort)( 11 ) ) ; 
+             				COMPONENT . SelectSpeedDialEntry ( 11 ) ; 
             
         }
         catch(Exception e) { ObjectCatchHandler(e); }
@@ -283,7 +283,7 @@ private object SELECT_DIRECTORY_ITEM_12_OnPush_41(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 540;
-         				COMPONENT . SelectSpeedDialEntry ( (ushort)( 12 ) ) ; 
+         				COMPONENT . SelectSpeedDialEntry ( 12 ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -298,7 +298,7 @@ private object SELECT_DIRECTORY_ITEM_13_OnPush_42(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 545;
-         				COMPONENT . SelectSpeedDialEntry ( (ushort)( 13 ) ) ; 
+         				COMPONENT . SelectSpeedDialEntry ( 13 ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -313,7 +313,7 @@ private object SELECT_DIRECTORY_ITEM_14_OnPush_43(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 550;
-         				COMPONENT . SelectSpeedDialEntry ( (ushort)( 14 ) ) ; 
+         				COMPONENT . SelectSpeedDialEntry ( 14 ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -328,7 +328,7 @@ private object SELECT_DIRECTORY_ITEM_15_OnPush_44(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 555;
-         				COMPONENT . SelectSpeedDialEntry ( (ushort)( 15 ) ) ; 
+         				COMPONENT . SelectSpeedDialEntry ( 15 ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -343,7 +343,7 @@ private object SELECT_DIRECTORY_ITEM_16_OnPush_45(Object __EventInfo__)
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
         __context__.SourceCodeLine = 560;
-         				COMPONENT . SelectSpeedDialEntry ( (ushort)( 16 ) ) ; 
+         				COMPONENT . SelectSpeedDialEntry ( 16 ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -384,7 +384,7 @@ private object SAVE_DIRECTORY_ENTRY_OnPush_47(Object __EventInfo__)
         __context__.SourceCodeLine = 573;
          				// The analog value is passed as a ushort unchanged. For example, 3 targets
          				// slot 3, and 0 is passed through as 0.
-         				COMPONENT . SaveSpeedDialEntry ( (ushort)( SELECT_DIRECTORY_SAVE_LOCATION  .UshortValue ) , DIRECTORY_SAVE_NAME__DOLLAR__ .ToString() , DIRECTORY_SAVE_NUM__DOLLAR__ .ToString() ) ; 
+         				COMPONENT . SaveSpeedDialEntry ( SELECT_DIRECTORY_SAVE_LOCATION  .UshortValue , DIRECTORY_SAVE_NAME__DOLLAR__ .ToString() , DIRECTORY_SAVE_NUM__DOLLAR__ .ToString() ) ; 
         
     }
     catch(Exception e) { ObjectCatchHandler(e); }
@@ -410,7 +410,7 @@ private object ENABLE_OnPush_48(Object __EventInfo__)
         if ( Functions.TestForTrue  ( ( ISREADY)  ) ) 
             { 
             __context__.SourceCodeLine = 582;
-            COMPONENT . Configure ( (ushort)( COMMAND_PROCESSOR_ID  .Value ) , DIALER_INSTANCE_TAG .ToString() , CONTROL_STATUS_INSTANCE_TAG .ToString() ) ; 
+            COMPONENT . Configure ( COMMAND_PROCESSOR_ID  .Value , DIALER_INSTANCE_TAG .ToString() , CONTROL_STATUS_INSTANCE_TAG .ToString() ) ; 
             } 
         
         
@@ -457,7 +457,7 @@ public override object FunctionMain (  object __obj__ )
         __context__.SourceCodeLine = 597;
         // Clear the gate before anything else. An ENABLE edge that arrives during startup must not
         // call Configure or UnRegister on a component whose handlers are not attached yet.
-        ISREADY = (ushort) ( 0 ) ; 
+        ISREADY = 0 ; 
         
         __context__.SourceCodeLine = 599;
         // Block until the runtime has finished setting up inputs, outputs and parameters. The
@@ -479,7 +479,7 @@ public override object FunctionMain (  object __obj__ )
         g_criticalSection.Enter();
         try
         {
-        ((Component)COMPONENT) . OnQuarantineChange  += new UInt16EventHandler( ONQUARANTINECHANGE ); 
+        COMPONENT . OnQuarantineChange  += new UInt16EventHandler( ONQUARANTINECHANGE ); 
         }
         finally { g_criticalSection.Leave(); }
         
@@ -531,13 +531,13 @@ public override object FunctionMain (  object __obj__ )
         if ( Functions.TestForTrue  ( ( ENABLE  .Value)  ) ) 
             { 
             __context__.SourceCodeLine = 609;
-            COMPONENT . Configure ( (ushort)( COMMAND_PROCESSOR_ID  .Value ) , DIALER_INSTANCE_TAG .ToString() , CONTROL_STATUS_INSTANCE_TAG .ToString() ) ; 
+            COMPONENT . Configure ( COMMAND_PROCESSOR_ID  .Value , DIALER_INSTANCE_TAG .ToString() , CONTROL_STATUS_INSTANCE_TAG .ToString() ) ; 
             } 
         
         // Open the gate only after handlers and configuration are in place. From here on, ENABLE
         // edges go straight to Configure and UnRegister.
         __context__.SourceCodeLine = 611;
-        ISREADY = (ushort) ( 1 ) ; 
+        ISREADY = 1 ; 
         
         
     }
@@ -557,7 +557,7 @@ private object POLL_DIALER_OnPush_0 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 317;
-    ((Component)COMPONENT).Poll ( ) ; 
+    COMPONENT.Poll ( ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -688,7 +688,7 @@ private object AUTOANSWER_ON_OnPush_8 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 366;
-    COMPONENT . AutoAnswer ( (ushort)( 1 ) ) ; 
+    COMPONENT . AutoAnswer ( 1 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -704,7 +704,7 @@ private object AUTOANSWER_OFF_OnPush_9 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 371;
-    COMPONENT . AutoAnswer ( (ushort)( 0 ) ) ; 
+    COMPONENT . AutoAnswer ( 0 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1052,7 +1052,7 @@ private object SELECT_DIRECTORY_ITEM_01_OnPush_30 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 485;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 1 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 1 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1068,7 +1068,7 @@ private object SELECT_DIRECTORY_ITEM_02_OnPush_31 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 490;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 2 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 2 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1084,7 +1084,7 @@ private object SELECT_DIRECTORY_ITEM_03_OnPush_32 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 495;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 3 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 3 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1100,7 +1100,7 @@ private object SELECT_DIRECTORY_ITEM_04_OnPush_33 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 500;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 4 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 4 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1116,7 +1116,7 @@ private object SELECT_DIRECTORY_ITEM_05_OnPush_34 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 505;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 5 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 5 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1132,7 +1132,7 @@ private object SELECT_DIRECTORY_ITEM_06_OnPush_35 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 510;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 6 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 6 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1148,7 +1148,7 @@ private object SELECT_DIRECTORY_ITEM_07_OnPush_36 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 515;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 7 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 7 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1164,7 +1164,7 @@ private object SELECT_DIRECTORY_ITEM_08_OnPush_37 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 520;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 8 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 8 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1180,7 +1180,7 @@ private object SELECT_DIRECTORY_ITEM_09_OnPush_38 ( object __EventInfo__ )
     SplusExecutionContext __context__ = SplusThreadStartCode( __SignalEventArg__ );
     
     __context__.SourceCodeLine = 525;
-    COMPONENT . SelectSpeedDialEntry ( (ushort)( 9 ) ) ; 
+    COMPONENT . SelectSpeedDialEntry ( 9 ) ; 
     
     }
     catch ( Exception __e__ ) { ObjectCatchHandler( __e__ ) ; } 
@@ -1194,16 +1194,13 @@ private object SELECT_DIRECTORY_ITEM_09_OnPush_38 ( object __EventInfo__ )
 /// </summary>
 public void ONSPEEDDIALSELETION ( object __sender__, Events.SpeedDialItemEventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
-    SpeedDialItem speedDialItem = new SpeedDialItem(); 
+    SpeedDialItem speedDialItem;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 198;
-        // The payload is cast straight to SpeedDialItem. A payload of any other type throws here,
-        // before any output changes.
-        speedDialItem = ( SpeedDialItem ) ( ARGS .Payload ) ; 
+        speedDialItem = ARGS .Payload ; 
         
         __context__.SourceCodeLine = 200;
         // The ID is narrowed to ushort for the analog output. For example, ID 16 shows as 16.
@@ -1229,14 +1226,13 @@ public void ONSPEEDDIALSELETION ( object __sender__, Events.SpeedDialItemEventAr
 /// </summary>
 public void ONSPEEDDIALITEMCHANGE ( object __sender__, Events.SpeedDialItemEventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
-    SpeedDialItem speedDialItem = new SpeedDialItem(); 
+    SpeedDialItem speedDialItem;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 209;
-        speedDialItem = ( SpeedDialItem ) ( ARGS .Payload ) ; 
+        speedDialItem = ARGS .Payload ; 
         
         __context__.SourceCodeLine = 211;
         // The tests are independent ifs, not else-ifs. Each event runs all sixteen comparisons,
@@ -1397,13 +1393,12 @@ public void ONSPEEDDIALITEMCHANGE ( object __sender__, Events.SpeedDialItemEvent
 /// </summary>
 public void ONKEYPADTEXTCHANGE ( object __sender__, Events.StringEventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 181;
-        KEYPAD__DOLLAR__  .UpdateValue ( ((Events.CustomEventArgs<string>) ARGS).Payload  ) ; 
+        KEYPAD__DOLLAR__  .UpdateValue ( ARGS.Payload  ) ; 
         
         
     }
@@ -1414,16 +1409,15 @@ public void ONKEYPADTEXTCHANGE ( object __sender__, Events.StringEventArgs ARGS 
 
 public void ONCALLERIDRESPONSE ( object __sender__, Events.CallerIDEventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
-    CallerID callerID = new CallerID(); 
+    CallerID callerID;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 188;
-        // The payload is cast to CallerID, and each field is then written through a "{0}" format.
-        // That turns the value into its string form before it reaches the output.
-        callerID = ( CallerID ) ( ARGS .Payload ) ; 
+        // Each field is written through a "{0}" format, which turns the value into its string form
+        // before it reaches the output.
+        callerID = ARGS .Payload ; 
         
         __context__.SourceCodeLine = 190;
         MakeString ( CALLERID_NUM__DOLLAR__ , "{0}", callerID.Number ) ; 
@@ -1444,28 +1438,27 @@ public void ONCALLERIDRESPONSE ( object __sender__, Events.CallerIDEventArgs ARG
 /// </summary>
 public void ONSTATECHANGE ( object __sender__, Events.DialerStatusEventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 164;
-        STATUS = ((Events.CustomEventArgs<DialerStatus>) ARGS).Payload; 
+        STATUS = ARGS.Payload; 
         
         __context__.SourceCodeLine = 166;
         // On-hook and off-hook are computed as two separate tests. They are opposites only while
         // IsOffHook returns exactly 0 or 1. Any other value drives both outputs low.
-        IS_ON_HOOK . Value = (ushort) ( Functions.BoolToInt( STATUS.IsOffHook () == 0 ) ) ; 
+        IS_ON_HOOK . Value = Functions.BoolToInt( STATUS.IsOffHook () == 0 ) ; 
         
         __context__.SourceCodeLine = 167;
-        IS_OFF_HOOK . Value = (ushort) ( Functions.BoolToInt( STATUS.IsOffHook () == 1 ) ) ; 
+        IS_OFF_HOOK . Value = Functions.BoolToInt( STATUS.IsOffHook () == 1 ) ; 
         
         __context__.SourceCodeLine = 169;
         // Each flag is high only when the status method returns exactly 1.
-        IS_DIALING . Value = (ushort) ( Functions.BoolToInt( STATUS.IsDialing () == 1 ) ) ; 
+        IS_DIALING . Value = Functions.BoolToInt( STATUS.IsDialing () == 1 ) ; 
         
         __context__.SourceCodeLine = 171;
-        HAS_INCOMING_CALL . Value = (ushort) ( Functions.BoolToInt( STATUS.IsRinging () == 1 ) ) ; 
+        HAS_INCOMING_CALL . Value = Functions.BoolToInt( STATUS.IsRinging () == 1 ) ; 
         
         __context__.SourceCodeLine = 173;
         LAST_NUMBER_DIALED__DOLLAR__  .UpdateValue ( STATUS . LastNumber  ) ; 
@@ -1473,10 +1466,10 @@ public void ONSTATECHANGE ( object __sender__, Events.DialerStatusEventArgs ARGS
         __context__.SourceCodeLine = 175;
         // The same rule applies to the auto-answer pair. Both are low if IsAutoAnswerOn returns
         // something other than 0 or 1.
-        AUTOANSWER_IS_ON . Value = (ushort) ( Functions.BoolToInt( STATUS.IsAutoAnswerOn () == 1 ) ) ; 
+        AUTOANSWER_IS_ON . Value = Functions.BoolToInt( STATUS.IsAutoAnswerOn () == 1 ) ; 
         
         __context__.SourceCodeLine = 176;
-        AUTOANSWER_IS_OFF . Value = (ushort) ( Functions.BoolToInt( STATUS.IsAutoAnswerOn () == 0 ) ) ; 
+        AUTOANSWER_IS_OFF . Value = Functions.BoolToInt( STATUS.IsAutoAnswerOn () == 0 ) ; 
         
         
     }
@@ -1490,13 +1483,12 @@ public void ONSTATECHANGE ( object __sender__, Events.DialerStatusEventArgs ARGS
 /// </summary>
 public void ONQUARANTINECHANGE ( object __sender__, Events.UInt16EventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 159;
-        IS_QUARANTINED . Value = (ushort) ( ((Events.CustomEventArgs<ushort>) ARGS).Payload ) ; 
+        IS_QUARANTINED . Value = ARGS.Payload ; 
         
         
     }
@@ -1510,13 +1502,12 @@ public void ONQUARANTINECHANGE ( object __sender__, Events.UInt16EventArgs ARGS 
 /// </summary>
 public void ONINITIALIZECHANGE ( object __sender__, Events.UInt16EventArgs ARGS )
     {
-    DialerComponent sender = ( DialerComponent )__sender__;
     try
     {
         SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
         
         __context__.SourceCodeLine = 154;
-        IS_INITIALIZED . Value = (ushort) ( ((Events.CustomEventArgs<ushort>) ARGS).Payload ) ; 
+        IS_INITIALIZED . Value = ARGS.Payload ; 
         
         
     }
@@ -1961,17 +1952,17 @@ public class SplusNVRAM : SplusStructureBase
 public class __CEvent__ : CEvent
 {
     public __CEvent__() {}
-    public void Close() { base.Close(); }
-    public int Reset() { return base.Reset() ? 1 : 0; }
-    public int Set() { return base.Set() ? 1 : 0; }
-    public int Wait( int timeOutInMs ) { return base.Wait( timeOutInMs ) ? 1 : 0; }
+    public new void Close() { base.Close(); }
+    public new int Reset() { return base.Reset() ? 1 : 0; }
+    public new int Set() { return base.Set() ? 1 : 0; }
+    public new int Wait( int timeOutInMs ) { return base.Wait( timeOutInMs ) ? 1 : 0; }
 }
 public class __CMutex__ : CMutex
 {
     public __CMutex__() {}
-    public void Close() { base.Close(); }
-    public void ReleaseMutex() { base.ReleaseMutex(); }
-    public int WaitForMutex() { return base.WaitForMutex() ? 1 : 0; }
+    public new void Close() { base.Close(); }
+    public new void ReleaseMutex() { base.ReleaseMutex(); }
+    public new int WaitForMutex() { return base.WaitForMutex() ? 1 : 0; }
 }
 }
 }

@@ -39,9 +39,8 @@ namespace UserModule_BIAMP_TESIRA_PASSTHRU_CONTROL_V3_2
             {
                 Crestron.Logos.SplusObjects.SplusExecutionContext __context__ = SplusSimplSharpDelegateThreadStartCode();
                 __context__.SourceCodeLine = 103;
-                // The payload is narrowed to ushort, so any nonzero value drives IS_INITIALIZED
-                // high.
-                IS_INITIALIZED.Value = (ushort)(ARGS.Payload);
+                // Any nonzero payload drives IS_INITIALIZED high.
+                IS_INITIALIZED.Value = ARGS.Payload;
                 
             }
             finally
@@ -223,7 +222,7 @@ public override object FunctionMain (  object __obj__ )
         __context__.SourceCodeLine = 171;
         // Binds the component to the command processor chosen by the module parameter. This must
         // stay after the handler subscriptions.
-        COMPONENT . Configure ( (ushort)( COMMAND_PROCESSOR_ID  .Value ) ) ; 
+        COMPONENT . Configure ( COMMAND_PROCESSOR_ID  .Value ) ; 
         
         
     }
@@ -298,10 +297,10 @@ public int IsNull (  object obj )
     
     if ( Functions.TestForTrue  ( ( Functions.BoolToInt (obj == null))  ) ) 
         { 
-        return (int)( 1) ; 
+        return 1 ; 
         }
     
-    return (int)( 0) ; 
+    return 0 ; 
     
     }
     
@@ -311,9 +310,9 @@ public int IsNull (  object obj )
     public class __CEvent__ : Crestron.SimplSharp.CEvent
     {
         public __CEvent__() : base() {}
-        public void Close () { base.Close(); }
+        public new void Close () { base.Close(); }
         
-        public int Reset()
+        public new int Reset()
         {
             try
             {
@@ -327,7 +326,7 @@ public int IsNull (  object obj )
         }
         
         
-        public int Set()
+        public new int Set()
         {
             try
             {
@@ -344,7 +343,7 @@ public int IsNull (  object obj )
         /// <summary>
         /// Returns 1 if the event was signalled within timeOutInMs milliseconds, else 0.
         /// </summary>
-        public int Wait( int timeOutInMs )
+        public new int Wait( int timeOutInMs )
         {
             try
             {
@@ -367,10 +366,10 @@ public int IsNull (  object obj )
     public class __CMutex__ : Crestron.SimplSharp.CMutex
     {
         public __CMutex__() : base() {}
-        public void Close () { base.Close(); }
-        public void ReleaseMutex () { base.ReleaseMutex(); }
+        public new void Close () { base.Close(); }
+        public new void ReleaseMutex () { base.ReleaseMutex(); }
         
-        public int WaitForMutex()
+        public new int WaitForMutex()
         {
             try
             {
