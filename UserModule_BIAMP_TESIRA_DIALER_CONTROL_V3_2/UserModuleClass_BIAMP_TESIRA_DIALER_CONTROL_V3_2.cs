@@ -1026,7 +1026,7 @@ private object KEYPAD_DIAL_OnPush_28 ( object __EventInfo__ )
 
 /// <summary>
 /// Dials the text held on the serial input, which is declared at 100 characters. This is separate
-/// from DIAL, which dials the component's own keypad buffer.
+/// from KEYPAD_DIAL, which dials the component's own keypad buffer.
 /// </summary>
 private object KEYPAD_DIALENTEREDTEXT_OnPush_29 ( object __EventInfo__ ) 
 { 

@@ -100,7 +100,7 @@ private object POLL_MSG_IN__DOLLAR___OnChange_0 ( object __EventInfo__ )
         
         
         __context__.SourceCodeLine = 124;
-        // Loops until Gather throws or the module stops. Each pass takes one line up to and
+        // Loops for as long as the module runs. Each pass takes one line up to and
         // including "\n" from the 1024-byte poll buffer and forwards it. Any text after the last
         // newline stays buffered until more input arrives.
         while ( Crestron.Logos.SplusLibrary.Functions.TestForTrue  ( ( 1)  ) ) 
